@@ -1,0 +1,12 @@
+using Fdi.DataTypes;
+using System;
+using System.Runtime.Serialization;
+
+namespace Fdi.DeviceAccess
+{
+    [Serializable]
+    [DataContract]
+    public sealed class SubscriptionId : FdiDataType<SubscriptionId>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Fdi.DataTypes;
+using System;
+using System.Runtime.Serialization;
+
+namespace Fdi.Dtm.Ui
+{
+    [Serializable]
+    [DataContract]
+    public sealed class StandardActionItem : FdiDataType<StandardActionItem>
+    {
+    }
+}

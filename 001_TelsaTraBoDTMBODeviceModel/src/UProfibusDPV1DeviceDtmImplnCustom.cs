@@ -87,10 +87,9 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             try
             {
                 XmlDocument doc = new XmlDocument();
-                // Reached even when no cached channel matched and updatedchannelXml is still null;
-                // LoadXml then throws, the catch logs it, and the method returns whatever
-                // channelXml held from an earlier call.
-                doc.LoadXml(updatedchannelXml);
+                // A channel with no recomputed bit position yet (no cached channel matched) is
+                // returned as the base gave it, stripped the same way.
+                doc.LoadXml(updatedchannelXml ?? data);
 
                 XmlElement FDTChannelTypeNode = doc.DocumentElement.GetElementsByTagName("FDTChannelType").Item(0) as XmlElement;
                 // The two attributes are stripped from the serialized FDTChannelType element so

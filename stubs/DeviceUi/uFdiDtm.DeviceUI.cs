@@ -128,30 +128,22 @@ namespace uFdiDtm.DeviceUI.ViewModel
 namespace uFDI.Infrastructure.ViewDataModel
 {
     /// <summary>
-    /// The pending edits of the UI; each edit knows how to apply and how to revert itself.
+    /// The pending edits of the UI. The framework's edit views record them; none runs here, so
+    /// applying or reverting only ends the pending state and tells the listeners.
     /// </summary>
     public class EditContextManager
     {
-        private readonly List<(Action Apply, Action Revert)> _PendingEdits = new List<(Action Apply, Action Revert)>();
-
         public event EventHandler Changed;
 
-        public bool HasPendingEdits => _PendingEdits.Count > 0;
+        public bool HasPendingEdits { get; private set; }
 
-        public void AddEdit(Action apply, Action revert)
+        public void ApplyEdits() => EndPendingEdits();
+
+        public void RevertEdits() => EndPendingEdits();
+
+        private void EndPendingEdits()
         {
-            _PendingEdits.Add((apply, revert));
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void ApplyEdits() => Complete(edit => edit.Apply());
-
-        public void RevertEdits() => Complete(edit => edit.Revert());
-
-        private void Complete(Action<(Action Apply, Action Revert)> action)
-        {
-            _PendingEdits.ForEach(action);
-            _PendingEdits.Clear();
+            HasPendingEdits = false;
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }

@@ -109,18 +109,17 @@ namespace uFdiDtm.DeviceUI.ViewModel
         public string ManufactureIcon { get; set; }
     }
 
+    /// <summary>
+    /// The frame's status bar; nothing of it shows here.
+    /// </summary>
     public class FdtStatusBarViewModel : IDisposable
     {
-        private EditContextManager _EditContextManager;
-
         public FdtStatusBarViewModel(DtmInfo dtmInfo, ResourceManager resources, Dispatcher dispatcher, EditContextManager editContextManager)
         {
-            _EditContextManager = editContextManager;
         }
 
         public void Dispose()
         {
-            _EditContextManager = null;
         }
     }
 }

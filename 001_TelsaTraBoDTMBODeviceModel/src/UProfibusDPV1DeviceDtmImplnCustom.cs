@@ -132,12 +132,12 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                 {
                     return K.Key.Equals("BMCP");
                 });
-                // status is still true at this point, so a missing BMCP entry ends loading early
-                // while reporting success to the caller.
+                // A missing BMCP entry ends loading early and fails the load, since the channel
+                // configuration is then never read.
                 if (_m_st == null)
                 {
                     _Log.Error("UProfibusDeviceDtmImpln::Load: Status Failed. Reading BMCP data from IPersistStream is Failed");
-                    return status;
+                    return false;
                 }
 
                 string _BMCPdata = _m_st.Value.ToString();
@@ -204,9 +204,8 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             if (DTMParameters == null)
             {
                 _Log.Error("UProfibusDPV1DeviceDtmImplnCustom::GetParameters:Failed to deserialize Parameters");
-                // DTMParameters is null in this branch, so calling ToString throws a
-                // NullReferenceException, which is not caught here.
-                return DTMParameters.ToString();
+                // The base's parameters are handed on as they came.
+                return data;
             }
 
             List<ChannelReference> channelReferences = new List<ChannelReference>();
@@ -334,7 +333,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             }
             catch (Exception ex)
             {
-                _Log.Exception("UProfibusDPV1DeviceDtmImplnCustom::GetParameters::Failed to Select the Selected channel when Get ParametersCalled {ex.Message}",ex);
+                _Log.Exception($"UProfibusDPV1DeviceDtmImplnCustom::GetParameters::Failed to Select the Selected channel when Get ParametersCalled {ex.Message}",ex);
             }
             return DTMParameters.ToString();
         }
@@ -384,7 +383,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             }
             catch (Exception ex)
             {
-                _Log.Exception("UProfibusDPV1DeviceDtmImplnCustom::SaveConfiguration Failed to save the configuration,Exception occured{ex.Message}",ex);
+                _Log.Exception($"UProfibusDPV1DeviceDtmImplnCustom::SaveConfiguration Failed to save the configuration,Exception occured{ex.Message}",ex);
             }
 
             _Log.Info("UProfibusDPV1DeviceDtmImplnCustom (-) GetConfigurationData");
@@ -510,7 +509,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                     }
                     catch (Exception ex)
                     {
-                        _Log.Exception("UProfibusDPV1DeviceDtmImplnCustom::InitChannelConfiguration::Channel Initialization Failed {ex.Message}",ex);
+                        _Log.Exception($"UProfibusDPV1DeviceDtmImplnCustom::InitChannelConfiguration::Channel Initialization Failed {ex.Message}",ex);
                     }
 
                 }
@@ -552,7 +551,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             }
             catch (Exception ex)
             {
-                _Log.Exception("UProfibusDPV1DeviceDtmImplnCustom:: Failed to save the configuration,Exception occured{ex.Message}",ex);
+                _Log.Exception($"UProfibusDPV1DeviceDtmImplnCustom:: Failed to save the configuration,Exception occured{ex.Message}",ex);
             }
 
             _Log.Info("UProfibusDPV1DeviceDtmImplnCustom (-) OnBMCPDataChange");

@@ -97,11 +97,11 @@ namespace TelsaTra.Tests
         }
 
         [Fact]
-        public void LoadFailsOnBMCPThatIsNotHexAndStopsWithoutABMCPEntry()
+        public void LoadFailsOnBMCPThatIsNotHexOrWithoutABMCPEntry()
         {
             Assert.False(Load(("BMCP", "not hex"), ("ChannelData", Channels)));
 
-            Assert.True(Load(("ChannelData", Channels)));
+            Assert.False(Load(("ChannelData", Channels)));
             Assert.Equal(string.Empty, _Dtm.GetChannelData(null, null, "1;In A"));
         }
 

@@ -198,11 +198,11 @@ namespace TelsaTra.Ui.View
 
                 string destDir = Path.Combine(_DtmInfo.AppDataPath, "Package");
                 // device.png
-                if (File.Exists(Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.png")))
+                if (info.CatalogItem != null && File.Exists(Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.png")))
                 {
                     DeviceInfoIcon = Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.png");
                 }
-                else if (File.Exists(Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.jpg")))
+                else if (info.CatalogItem != null && File.Exists(Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.jpg")))
                 {
                     DeviceInfoIcon = Path.Combine(destDir, info.CatalogItem.PackageId + "\\\\Resources\\\\Device.jpg");
                 }
@@ -214,7 +214,7 @@ namespace TelsaTra.Ui.View
             }
             catch (Exception ex)
             {
-                this._Log.Exception("AboutView::Error in loading Theme File: {ex.Message} ", ex);
+                this._Log.Exception($"AboutView::Error in loading Theme File: {ex.Message} ", ex);
             }
 
         }
@@ -311,16 +311,16 @@ namespace TelsaTra.Ui.View
                 // example, AppDataPath "C:\Data" and PackageId "P1" give
                 // "C:\Data\Package\P1\Resources\Device.ico".
                 String resources = Path.Combine(_DtmInfo.AppDataPath, "Package\\");
-                if (File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", resources, packageInfo.CatalogItem.PackageId)))
+                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", resources, packageInfo.CatalogItem.PackageId)))
                 {
                     this.IdentificationHeader.DeviceIcon = string.Format("{0}{1}\\Resources\\Device.ico", resources, packageInfo.CatalogItem.PackageId);
                 }
                 // PNG takes precedence over JPG. If neither exists, ManufactureIcon is left unset.
-                if (File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", resources, packageInfo.CatalogItem.PackageId)))
+                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", resources, packageInfo.CatalogItem.PackageId)))
                 {
                     this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.png", resources, packageInfo.CatalogItem.PackageId);
                 }
-                else if (File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", resources, packageInfo.CatalogItem.PackageId)))
+                else if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", resources, packageInfo.CatalogItem.PackageId)))
                 {
                     this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.jpg", resources, packageInfo.CatalogItem.PackageId);
                 }

@@ -190,20 +190,20 @@ namespace TelsaTra.Ui.ViewModel
             _PackagePath = Path.Combine(_DtmInfo.AppDataPath, "Package\\");
 
             // Only a file that exists is assigned, so a package without a Device.ico leaves the
-            // header icon unset rather than pointing at a missing file. packageInfo.CatalogItem is
-            // dereferenced here without the null checks used for the header fields above.
-            if (File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId)))
+            // header icon unset rather than pointing at a missing file. Without a catalog item
+            // both icons stay unset, as the header fields above fall back to empty text.
+            if (packageInfo?.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId)))
             {
                 IdentificationHeader.DeviceIcon = string.Format("{0}{1}\\Resources\\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId);
             }
 
             // PNG is preferred; the JPG is used only when no PNG exists, and with neither the
             // manufacturer icon stays unset.
-            if (File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId)))
+            if (packageInfo?.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId)))
             {
                 IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId);
             }
-            else if (File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId)))
+            else if (packageInfo?.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId)))
             {
                 IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId);
             }

@@ -63,13 +63,13 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                 // OutPutChannelLists. Both lists are filled only by GetParameters, so before that
                 // call the lookup finds nothing and no bit position is updated.
                 var FDTChannelList = modulechannel.SignalType == SignalTypeEnum.Input ? InputChannelLists : OutPutChannelLists;
-                var updatedModule = FDTChannelList?.Where(io => io.Id == modulechannel.Id).FirstOrDefault();
+                var updatedChannel = FDTChannelList?.Where(io => io.Id == modulechannel.Id).FirstOrDefault();
                 
-                if (updatedModule != null)
+                if (updatedChannel != null)
                 {
                     // Only the first channel in the returned configuration gets the recomputed bit
                     // position, and the rebuilt configuration carries only that one channel.
-                    modulechannel.DpAddress.BitPosition = updatedModule.DpAddress.BitPosition;
+                    modulechannel.DpAddress.BitPosition = updatedChannel.DpAddress.BitPosition;
                     _Log.Info($"GetChannelData::Updating bitPosition to channelxml ChannelName==>{modulechannel.Id}, BitLength==>{modulechannel.DpAddress.BitLength}, BitPosition==>{modulechannel.DpAddress.BitPosition} , SignalType==>{modulechannel.SignalType}");
 
                     updatedchannelXml = ProfibusChannelConfigurations.Serialize(new ProfibusChannelConfigurations
@@ -82,7 +82,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
             if(!string.IsNullOrEmpty(updatedchannelXml))
             {
                 _Log.Info($"GetChannelData::Updated bitPosition channelxml==>{updatedchannelXml}");
-                channelXml = updatedchannelXml.ToString();
+                channelXml = updatedchannelXml;
             }
             try
             {
@@ -118,7 +118,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
 
             // Only a UDeviceDtm channel can supply GSD data; any other channel yields an empty
             // string. Loading carries on either way and only logs the gap.
-            _GSDData = (_UDtmChannel is uDTMBase.DeviceDtm.UDeviceDtm) ? (_UDtmChannel as uDTMBase.DeviceDtm.UDeviceDtm).GetCommunicationProfileInfo() : string.Empty;
+            _GSDData = _UDtmChannel is uDTMBase.DeviceDtm.UDeviceDtm deviceDtm ? deviceDtm.GetCommunicationProfileInfo() : string.Empty;
             if (string.IsNullOrEmpty(_GSDData))
             {
                 _Log.Error("UProfibusDeviceDtmImpl::HandleInitNew: Failed to get GSD Data, returning false");
@@ -128,23 +128,23 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
 
             if (_BMCP != null)
             {
-                PersistantStorage _m_st = persistanceStorage.Find(delegate (PersistantStorage K)
+                PersistantStorage persistedBMCP = persistanceStorage.Find(delegate (PersistantStorage K)
                 {
                     return K.Key.Equals("BMCP");
                 });
                 // A missing BMCP entry ends loading early and fails the load, since the channel
                 // configuration is then never read.
-                if (_m_st == null)
+                if (persistedBMCP == null)
                 {
                     _Log.Error("UProfibusDeviceDtmImpln::Load: Status Failed. Reading BMCP data from IPersistStream is Failed");
                     return false;
                 }
 
-                string _BMCPdata = _m_st.Value.ToString();
-                status = _BMCP.SetData(_BMCPdata);
+                string bmcpData = persistedBMCP.Value;
+                status = _BMCP.SetData(bmcpData);
                 if (!status)
                 {
-                    _Log.Error($"UProfibusDeviceDtmImpln::Load:Status Failed. Unable to Set BMCP data {_BMCPdata} which is read from IPersistStream");
+                    _Log.Error($"UProfibusDeviceDtmImpln::Load:Status Failed. Unable to Set BMCP data {bmcpData} which is read from IPersistStream");
                     return status;
                 }
             }
@@ -244,27 +244,27 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                                 // the slot index and compared with the module's SlotId parts.
                                 // Split always returns at least one element, so IndexId is always
                                 // set here.
-                                string[] getIndex = profibusfdtChannel.Id.Split(';');
-                                if (getIndex.Count() > 0)
+                                string[] channelIdParts = profibusfdtChannel.Id.Split(';');
+                                if (channelIdParts.Count() > 0)
                                 {
-                                    _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetParameters: Index Value {getIndex[0]}");
-                                    IndexId = getIndex[0].Replace(" ", string.Empty);
+                                    _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetParameters: Index Value {channelIdParts[0]}");
+                                    IndexId = channelIdParts[0].Replace(" ", string.Empty);
                                 }
                                 if (IndexId != null)
                                 {
                                     // SlotId is expected as "input,output". A SlotId without a
-                                    // comma leaves getindex with one element, so reading
-                                    // getindex[1] throws and the outer catch ends channel
+                                    // comma leaves slotIdParts with one element, so reading
+                                    // slotIdParts[1] throws and the outer catch ends channel
                                     // selection for the whole call.
-                                    string[] getindex = md.SlotId.Split(',');
-                                    if (getindex.Count() > 0)
+                                    string[] slotIdParts = md.SlotId.Split(',');
+                                    if (slotIdParts.Count() > 0)
                                     {
                                         // inputString and outputString are fields and keep their
                                         // values between modules and calls, so a module whose
                                         // SlotId cannot be split is still compared against the
                                         // previous module's indices.
-                                        inputString = getindex[0].Replace(" ", string.Empty);
-                                        outputString = getindex[1].Replace(" ", string.Empty);
+                                        inputString = slotIdParts[0].Replace(" ", string.Empty);
+                                        outputString = slotIdParts[1].Replace(" ", string.Empty);
                                     }
                                     // && binds tighter than ||, so the empty checks guard only the
                                     // comparison with inputString. A channel whose index equals
@@ -272,9 +272,9 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                                     // inputString is empty.
                                     if (!string.IsNullOrEmpty(inputString) && !string.IsNullOrEmpty(outputString) && IndexId == inputString || IndexId == outputString)
                                     {
-                                        List<ChannelReference> channelReferencesdd = new List<ChannelReference>();
-                                        channelReferencesdd.Add(new ChannelReference { Idref = profibusfdtChannel.Id });
-                                        foreach (ChannelReference channelReference in channelReferencesdd)
+                                        List<ChannelReference> newChannelReferences = new List<ChannelReference>();
+                                        newChannelReferences.Add(new ChannelReference { Idref = profibusfdtChannel.Id });
+                                        foreach (ChannelReference channelReference in newChannelReferences)
                                         {
                                             // ChannelReference is compared with Contains, so a
                                             // duplicate is skipped only if the type defines
@@ -302,7 +302,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                                             // channel Id matched by a second module is added to
                                             // the dictionary again, and the dictionary's handling
                                             // of a repeated key decides the outcome.
-                                            _ChannelsDictionary.Add(channelReference.Idref, (IFdtChannel)ch);
+                                            _ChannelsDictionary.Add(channelReference.Idref, ch);
                                             _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::ChannelsSelected in ChannelDictionary => {profibusfdtChannel.Id}");
                                         }
                                     }
@@ -400,7 +400,7 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
         /// </summary>
         private List<ProfibusChannel> GetinputBitPostion(List<ProfibusChannel> listofinputFDTChannels)
         {
-            List<uint> bitpossitionvalues = new List<uint>();
+            List<uint> endBitPositions = new List<uint>();
             List<ProfibusChannel> InputprofibusChannelList = new List<ProfibusChannel>();
 
             foreach (ProfibusChannel profibusChannel in listofinputFDTChannels)
@@ -408,12 +408,10 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                 uint bitlength = profibusChannel.DpAddress.BitLength;
                 // The first channel starts at bit 0. The else branch does the same once the list
                 // holds any end position, so both branches store the running end bit.
-                if (bitpossitionvalues.Count == 0)
+                if (endBitPositions.Count == 0)
                 {
-                    uint BitPositionvalue = 0;
-                    uint bitposition = bitlength + BitPositionvalue;
-                    bitpossitionvalues.Add(bitposition);
-                    profibusChannel.DpAddress.BitPosition = BitPositionvalue;
+                    endBitPositions.Add(bitlength);
+                    profibusChannel.DpAddress.BitPosition = 0;
                     InputprofibusChannelList.Add(profibusChannel);
 
                     _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetinputBitPostion:ChannelId ==>{profibusChannel.Id} , BitLength==>{profibusChannel.DpAddress.BitLength} , BitPosition==>{profibusChannel.DpAddress.BitPosition}, SignalType==>{profibusChannel.SignalType}");
@@ -421,12 +419,11 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
                 else
                 {
 
-                    uint BitPositionvalues = bitpossitionvalues.LastOrDefault();
-                    profibusChannel.DpAddress.BitPosition = BitPositionvalues;
+                    uint nextBitPosition = endBitPositions.LastOrDefault();
+                    profibusChannel.DpAddress.BitPosition = nextBitPosition;
                     // uint addition wraps silently without overflow checking if the total bit
                     // length exceeds uint.MaxValue.
-                    uint bitpos = bitlength + BitPositionvalues;
-                    bitpossitionvalues.Add(bitpos);
+                    endBitPositions.Add(bitlength + nextBitPosition);
                     InputprofibusChannelList.Add(profibusChannel);
 
                     _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetinputBitPostion:ChannelId ==>{profibusChannel.Id} , BitLength==>{profibusChannel.DpAddress.BitLength} , BitPosition==>{profibusChannel.DpAddress.BitPosition}, SignalType==>{profibusChannel.SignalType}");
@@ -444,28 +441,25 @@ namespace TelsaTra.Bo.DTMBO.DeviceModel
         /// </summary>
         private List<ProfibusChannel> GetoutputBitPostion(List<ProfibusChannel> listofoutputFDTChannels)
         {
-            List<uint> bitpossitionvalues = new List<uint>();
+            List<uint> endBitPositions = new List<uint>();
             List<ProfibusChannel> OutputprofibusChannelList = new List<ProfibusChannel>();
 
             foreach (ProfibusChannel profibusChannel in listofoutputFDTChannels)
             {
                 uint bitlength = profibusChannel.DpAddress.BitLength;
-                if (bitpossitionvalues.Count == 0)
+                if (endBitPositions.Count == 0)
                 {
-                    uint BitPositionvalue = 0;
-                    uint bitposition = bitlength + BitPositionvalue;
-                    bitpossitionvalues.Add(bitposition);
-                    profibusChannel.DpAddress.BitPosition = BitPositionvalue;
+                    endBitPositions.Add(bitlength);
+                    profibusChannel.DpAddress.BitPosition = 0;
                     OutputprofibusChannelList.Add(profibusChannel);
                     _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetoutputBitPostion:ChannelId ==>{profibusChannel.Id} , BitLength==>{profibusChannel.DpAddress.BitLength} , BitPosition==>{profibusChannel.DpAddress.BitPosition}, SignalType==>{profibusChannel.SignalType}");
                 }
                 else
                 {
 
-                    uint BitPositionvalues = bitpossitionvalues.LastOrDefault();
-                    profibusChannel.DpAddress.BitPosition = BitPositionvalues;
-                    uint bitpos = bitlength + BitPositionvalues;
-                    bitpossitionvalues.Add(bitpos);
+                    uint nextBitPosition = endBitPositions.LastOrDefault();
+                    profibusChannel.DpAddress.BitPosition = nextBitPosition;
+                    endBitPositions.Add(bitlength + nextBitPosition);
                     OutputprofibusChannelList.Add(profibusChannel);
 
                     _Log.Info($"UProfibusDPV1DeviceDtmImplnCustom::GetoutputBitPostion:ChannelId ==>{profibusChannel.Id} , BitLength==>{profibusChannel.DpAddress.BitLength} , BitPosition==>{profibusChannel.DpAddress.BitPosition}, SignalType==>{profibusChannel.SignalType}");

@@ -162,7 +162,6 @@ namespace TelsaTra.Ui.View
             {
                 string[] themeFiles;
                 string themeFilePath = string.Empty;
-                ResourceDictionary resources = new ResourceDictionary();
                 string assemblyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 // The first .xaml file in the Theme folder next to this assembly is merged into
                 // the existing resources. If the folder is missing or empty, the resources are
@@ -174,7 +173,7 @@ namespace TelsaTra.Ui.View
                     if (themeFiles.Count() != 0)
                     {
                         // The extension check is case-sensitive, so ".XAML" does not match.
-                        themeFilePath = themeFiles.Where(package => Path.GetExtension(package).Equals(".xaml")).FirstOrDefault();
+                        themeFilePath = themeFiles.Where(file => Path.GetExtension(file).Equals(".xaml")).FirstOrDefault();
                         if (!string.IsNullOrEmpty(themeFilePath))
                         {
                             this.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(themeFilePath, UriKind.Absolute) });
@@ -310,19 +309,19 @@ namespace TelsaTra.Ui.View
                 // The trailing separator lets the format strings append PackageId directly. For
                 // example, AppDataPath "C:\Data" and PackageId "P1" give
                 // "C:\Data\Package\P1\Resources\Device.ico".
-                String resources = Path.Combine(_DtmInfo.AppDataPath, "Package\\");
-                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", resources, packageInfo.CatalogItem.PackageId)))
+                String packagePath = Path.Combine(_DtmInfo.AppDataPath, "Package\\");
+                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Device.ico", packagePath, packageInfo.CatalogItem.PackageId)))
                 {
-                    this.IdentificationHeader.DeviceIcon = string.Format("{0}{1}\\Resources\\Device.ico", resources, packageInfo.CatalogItem.PackageId);
+                    this.IdentificationHeader.DeviceIcon = string.Format("{0}{1}\\Resources\\Device.ico", packagePath, packageInfo.CatalogItem.PackageId);
                 }
                 // PNG takes precedence over JPG. If neither exists, ManufactureIcon is left unset.
-                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", resources, packageInfo.CatalogItem.PackageId)))
+                if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.png", packagePath, packageInfo.CatalogItem.PackageId)))
                 {
-                    this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.png", resources, packageInfo.CatalogItem.PackageId);
+                    this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.png", packagePath, packageInfo.CatalogItem.PackageId);
                 }
-                else if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", resources, packageInfo.CatalogItem.PackageId)))
+                else if (packageInfo.CatalogItem != null && File.Exists(string.Format("{0}{1}\\Resources\\Manufacturer.jpg", packagePath, packageInfo.CatalogItem.PackageId)))
                 {
-                    this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.jpg", resources, packageInfo.CatalogItem.PackageId);
+                    this.IdentificationHeader.ManufactureIcon = string.Format("{0}{1}\\Resources\\Manufacturer.jpg", packagePath, packageInfo.CatalogItem.PackageId);
                 }
                 // LicenseType is copied only when InstanceInfo is present. Otherwise the header
                 // keeps its default.
